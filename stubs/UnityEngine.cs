@@ -71,8 +71,9 @@ public class MonoBehaviour : Component {
 }
 
 public class Transform : Component {
-	public Vector3 position, localScale = new(1, 1, 1), eulerAngles;
-	public void Rotate(float x, float y, float z) => eulerAngles += new Vector3(x, y, z);
+	public Vector3 position, localScale = new(1, 1, 1);
+	// Only looks: nothing is drawn.
+	public void Rotate(float x, float y, float z) { }
 }
 
 public class Rigidbody2D : Component {
