@@ -6,6 +6,7 @@ public class Bola : MonoBehaviour {
 	public GameObject Puntajes;
 	private int ForceUP1;
 	private int ForceLEFT1;
+	private bool Tapped;
 	
 	public void Start () {
 		ForceUP1 = 400;
@@ -56,7 +57,10 @@ public class Bola : MonoBehaviour {
 	}
 	
 	public void OnMouseDown(){
-		StartCoroutine(Destroyer());
+		if(!Tapped){
+			Tapped = true;
+			StartCoroutine(Destroyer());
+		}
 	}
 	
 	public IEnumerator Destroyer(){
@@ -66,8 +70,7 @@ public class Bola : MonoBehaviour {
 		// Halves the current scale, e.g. 2x2 becomes 1x1.
 		transform.localScale -= (Vector3)new Vector2(transform.localScale.x / 2, transform.localScale.y / 2);
 		yield return new WaitForSeconds(0.3f);
-		// The point is added only after the 0.3 s delay; a second tap during it starts another
-		// coroutine and scores twice.
+		// The point is added only after the 0.3 s delay.
 		Puntaje.Score++;
 		Puntaje.X = 0.75f;
 		Destroy(gameObject);

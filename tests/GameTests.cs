@@ -27,7 +27,7 @@ public class GameTests {
 	public void TappedBallScoresAndMissedBallEndsTheGame() {
 		Play("tap Play", "tap Play2", "wait 1.1");
 		var sound = Ball.GetComponent<AudioSource>();
-		Assert.EndsWith("Puntaje=0@1", Play("tap Bola"));
+		Assert.EndsWith("Puntaje=0@1", Play("tap Bola", "tap Bola"));
 		Assert.Equal(1, sound.playCount);
 		Assert.EndsWith("Puntaje=1@0.75", Play("wait 0.5"));
 		Assert.Contains("timeScale=0 ", Play("wait 4"));
