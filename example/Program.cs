@@ -38,7 +38,7 @@ public static class Program {
 		level = Application.levelToLoad;
 		Application.levelToLoad = null;
 		Engine.Objects.Clear();
-		Type[][] scene = level == "Menu" ? [[typeof(Play)], [typeof(Games)], [typeof(TextMesh), typeof(c)]]
+		Type[][] scene = level == "Menu" ? [[typeof(Play)], [typeof(Games)], [typeof(TextMesh), typeof(HighScore)]]
 			: level == "Game" ? [[typeof(BigMario)], [typeof(FlappyWeed)], [typeof(ShotSoccer)], [typeof(Menu)]]
 			: [[typeof(Play2)], [typeof(TextMesh), typeof(Puntaje)]];
 		foreach (var types in scene)

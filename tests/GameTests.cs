@@ -31,7 +31,7 @@ public class GameTests {
 		Assert.Equal(1, sound.playCount);
 		Assert.EndsWith("Puntaje=1@0.75", Play("wait 0.5"));
 		Assert.Contains("timeScale=0 ", Play("wait 4"));
-		Assert.Matches("^Menu timeScale=1 .* c=1@1$", Play("tap Menu"));
+		Assert.Matches("^Menu timeScale=1 .* HighScore=1@1$", Play("tap Menu"));
 	}
 
 	[Fact]

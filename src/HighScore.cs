@@ -1,7 +1,7 @@
 using UnityEngine;
 
 [System.Serializable]
-public class c : MonoBehaviour {
+public class HighScore : MonoBehaviour {
 	private int HighS;
 	public void Start () {
 	
