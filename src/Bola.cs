@@ -66,13 +66,13 @@ public class Bola : MonoBehaviour {
 	public IEnumerator Destroyer(){
 		// Sound plays before the wait so it is heard before destruction.
 		audio.Play();
-		Puntaje.X = 1;
+		Puntaje.Size = 1;
 		// Halves the current scale, e.g. 2x2 becomes 1x1.
 		transform.localScale -= (Vector3)new Vector2(transform.localScale.x / 2, transform.localScale.y / 2);
 		yield return new WaitForSeconds(0.3f);
 		// The point is added only after the 0.3 s delay.
 		Puntaje.Score++;
-		Puntaje.X = 0.75f;
+		Puntaje.Size = 0.75f;
 		Destroy(gameObject);
 	}
 }

@@ -5,7 +5,7 @@ public class Puntaje : MonoBehaviour {
 
 	public static int Score;
 	private int HighS;
-	public static float X = 0.75f;
+	public static float Size = 0.75f;
 	
 	public void Start () {
 		// Static score survives scene reloads, so it is reset here.
@@ -18,8 +18,8 @@ public class Puntaje : MonoBehaviour {
 	if(Score > HighS){
 	PlayerPrefs.SetInt("HS", Score);
 	}
-	// X is 1 briefly after a tap, enlarging the text, then back to 0.75.
-	GetComponent<TextMesh>().characterSize = X;
+	// Size is 1 briefly after a tap, enlarging the text, then back to 0.75.
+	GetComponent<TextMesh>().characterSize = Size;
 		GetComponent<TextMesh>().text = Score.ToString();
 	}
 }

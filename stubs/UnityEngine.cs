@@ -72,7 +72,6 @@ public class MonoBehaviour : Component {
 
 public class Transform : Component {
 	public Vector3 position, localScale = new(1, 1, 1);
-	// Only looks: nothing is drawn.
 	public void Rotate(float x, float y, float z) { }
 }
 
